@@ -1,25 +1,147 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CommandEdit;
 using Xunit;
 
-public class Form1Tests
+public class Form1Tests : IDisposable
 {
-    static T Find<T>(Form form, string name) where T : Control
+    const string Head = "/tellraw @a {text:'', extra:[";
+    Form1 form = new Form1();
+
+    public Form1Tests()
+    {
+        form.Show();
+    }
+
+    public void Dispose()
+    {
+        form.Dispose();
+    }
+
+    T Find<T>(string name) where T : Control
     {
         return (T)form.Controls.Find(name, true)[0];
+    }
+
+    string Command
+    {
+        get { return Find<TextBox>("commandBox").Text; }
+    }
+
+    ListBox List
+    {
+        get { return Find<ListBox>("ornamentList"); }
+    }
+
+    void Select(int start, int length)
+    {
+        Find<TextBox>("messageBox").Select(start, length);
+    }
+
+    void Click(string button)
+    {
+        Find<Button>(button).PerformClick();
+    }
+
+    void Add(int kind, int start, int length)
+    {
+        Find<ComboBox>("kindBox").SelectedIndex = kind;
+        Select(start, length);
+        Click("addButton");
+    }
+
+    void Type(string message)
+    {
+        Find<TextBox>("messageBox").Text = message;
     }
 
     [Fact]
     public void MessageGivesEscapedCommand()
     {
-        using (Form1 form = new Form1())
-        {
-            form.Show();
-            TextBox message = Find<TextBox>(form, "messageBox");
-            message.Text = "a'\\";
-            Assert.Equal(@"/tellraw @a {text:'', extra:[{text:'a'},{text:'\''},{text:'\\'}]}", Find<TextBox>(form, "commandBox").Text);
-            message.Text = "";
-            Assert.Equal("", Find<TextBox>(form, "commandBox").Text);
-        }
+        Type("a'\\");
+        Assert.Equal(Head + @"{text:'a'},{text:'\''},{text:'\\'}]}", Command);
+        Type("");
+        Assert.Equal("", Command);
+    }
+
+    [Fact]
+    public void AddEachKind()
+    {
+        Type("abcd");
+        Add(0, 0, 1);
+        Add(1, 1, 1);
+        Add(2, 2, 1);
+        Assert.Equal(Head + "{text:'a',color:red},{text:'b',italic:false,strikethrough:false,bold:false},"
+            + "{text:'c',clickEvent:{ action:run_command, value:'' }},{text:'d'}]}", Command);
+        Assert.Equal("ColorOrnament 0-1", List.Items[0]);
+    }
+
+    [Fact]
+    public void EditSelectedOrnamentInGrid()
+    {
+        Type("ab");
+        Add(0, 0, 1);
+        List.SelectedIndex = 0;
+        PropertyGrid grid = Find<PropertyGrid>("propertyGrid1");
+        ColorOrnament item = (ColorOrnament)grid.SelectedObject;
+        item.Color = Color.Blue;
+        item.EndIndex = 2;
+        typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(null, null) });
+        Assert.Equal("ColorOrnament 0-2", List.Items[0]);
+        Assert.Equal(Head + "{text:'a',color:blue},{text:'b',color:blue}]}", Command);
+    }
+
+    [Fact]
+    public void ReplaceSelectedOnly()
+    {
+        Type("ab");
+        Add(0, 0, 1);
+        Find<ComboBox>("kindBox").SelectedIndex = 1;
+        Select(1, 1);
+        Click("repButton");
+        Assert.Equal("ColorOrnament 0-1", Assert.Single(List.Items));
+        List.SelectedIndex = 0;
+        Click("repButton");
+        Assert.Equal("TextOranament 1-2", Assert.Single(List.Items));
+    }
+
+    [Fact]
+    public void DeleteSelectedOnly()
+    {
+        Type("ab");
+        Add(0, 0, 1);
+        Click("deleteButton");
+        Assert.Single(List.Items);
+        List.SelectedIndex = 0;
+        Click("deleteButton");
+        Assert.Empty(List.Items);
+        Assert.Equal(Head + "{text:'a'},{text:'b'}]}", Command);
+    }
+
+    [Fact]
+    public void ClearAll()
+    {
+        Type("ab");
+        Add(0, 0, 1);
+        Add(1, 1, 1);
+        Click("clearButton");
+        Assert.Empty(List.Items);
+        Assert.Equal(Head + "{text:'a'},{text:'b'}]}", Command);
+    }
+
+    [Fact]
+    public void DeletedCharactersKeepOrnamentOnItsCharacters()
+    {
+        Type("Hello");
+        Add(0, 1, 1);
+        Add(2, 4, 1);
+        Select(2, 1);
+        Find<TextBox>("messageBox").SelectedText = "";
+        Assert.Equal(new object[] { "ColorOrnament 1-2", "ClickOrnament 3-4" }, List.Items.Cast<object>());
+        Assert.Equal(Head + "{text:'H'},{text:'e',color:red},{text:'l'},{text:'o',clickEvent:{ action:run_command, value:'' }}]}", Command);
     }
 }

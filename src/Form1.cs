@@ -66,6 +66,7 @@ namespace CommandEdit
                 {
                     if (item.StartIndex >= messageBox.SelectionStart + count) item.IndexSort(count);
                 }
+                propertyGrid1.Refresh();
             }
             ShowCommand();
         }

@@ -73,6 +73,7 @@ namespace CommandEdit
             // subscribed to Refresh.
             _list.RemoveAt(index);
             _list.Insert(index, item);
+            item.Refresh += new EventHandler(setting_Refresh);
             RunRefreshu();
         }
 
@@ -194,9 +195,6 @@ namespace CommandEdit
             {
                 if (0 > value)
                 {
-                    _startIndex = 0;
-                    // The field is reset to 0 before throwing, so a rejected negative value still
-                    // changes the range.
                     throw new ArgumentOutOfRangeException("値は0以上でなければなりません(現在の値:" + value + ")");
                 }
                 else
@@ -205,12 +203,10 @@ namespace CommandEdit
                     // indexes.
                     if (messkun != null) messkun(this, new EventArgs());
 
-                    // A start past the end only moves the end up by one, so the end may still be
-                    // below the start afterwards. Start 0, End 2, set Start to 5 gives Start 5,
-                    // End 3, which matches no character.
+                    // A start past the end puts the end one past it, giving a one-character range.
                     if (this._endIndex < value)
                     {
-                        this._endIndex+=1;
+                        this._endIndex = value + 1;
                         this._startIndex = value;
                     }
                     else
@@ -233,7 +229,6 @@ namespace CommandEdit
             {
                 if (0 > value)
                 {
-                    _endIndex = 0;
                     throw new ArgumentOutOfRangeException("値は0以上でなければなりません(現在の値:" + value + ")");
                 }
                 else
@@ -263,7 +258,7 @@ namespace CommandEdit
         public void IndexSort(int Count)
         {
             // A range starting at 0 is never shifted. Otherwise both ends move down by Count, and
-            // a result below 0 throws from the setter after that field has been reset to 0.
+            // a result below 0 throws from the setter and leaves that field as it was.
             if ((this.StartIndex - 1) == -1) { return; }
             this.StartIndex -= Count;
             this.EndIndex -= Count;

@@ -110,6 +110,19 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
+    public void ReplacedOrnamentMovesWithDeletedCharacters()
+    {
+        Type("Hello");
+        Add(0, 0, 1);
+        List.SelectedIndex = 0;
+        Select(4, 1);
+        Click("repButton");
+        Select(1, 1);
+        Find<TextBox>("messageBox").SelectedText = "";
+        Assert.Equal("ColorOrnament 3-4", List.Items[0]);
+    }
+
+    [Fact]
     public void DeleteSelectedOnly()
     {
         Type("ab");

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -136,9 +137,10 @@ namespace CommandEdit
                     if (Category == "" || Category.Substring(Category.Length - 1, 1) != ",") Category += ",";
                     if (a2 is ColorOrnament)
                     {
-                        // The Color name is lowercased, e.g. Color.DarkRed gives "darkred". Colors
-                        // built from RGB values have a hex name rather than a named color.
-                        Category += "color:" + ((ColorOrnament)a2).Color.Name.ToLower();
+                        // A named color is lowercased with its words joined by '_', e.g. Color.DarkRed
+                        // gives "dark_red". Other colors are written as '#rrggbb'.
+                        Color c = ((ColorOrnament)a2).Color;
+                        Category += "color:" + (c.IsKnownColor && !c.IsSystemColor ? Regex.Replace(c.Name, "(?<=.)([A-Z])", "_$1").ToLower() : "'#" + (c.ToArgb() & 0xFFFFFF).ToString("x6") + "'");
                     }
                     else if (a2 is ClickOrnament)
                     {
@@ -199,10 +201,6 @@ namespace CommandEdit
                 }
                 else
                 {
-                    // Refresh fires before the new value is stored, so handlers still read the old
-                    // indexes.
-                    if (messkun != null) messkun(this, new EventArgs());
-
                     // A start past the end puts the end one past it, giving a one-character range.
                     if (this._endIndex < value)
                     {
@@ -213,6 +211,8 @@ namespace CommandEdit
                     {
                         this._startIndex = value;
                     }
+                    // Refresh fires after the new value is stored, so handlers read the new indexes.
+                    if (messkun != null) messkun(this, new EventArgs());
                 }
             }
         }
@@ -233,8 +233,6 @@ namespace CommandEdit
                 }
                 else
                 {
-                    if (messkun != null) messkun(this, new EventArgs());
-
                     if (this._startIndex > value)
                     {
                         // Setting End to 0 while Start is above it leaves Start alone and puts End
@@ -242,6 +240,7 @@ namespace CommandEdit
                         if ((value - 1) < 0)
                         {
                             this._endIndex = this._startIndex + 1;
+                            if (messkun != null) messkun(this, new EventArgs());
                             return;
                         }
                         this._startIndex = value - 1;
@@ -251,6 +250,7 @@ namespace CommandEdit
                     {
                         this._endIndex = value;
                     }
+                    if (messkun != null) messkun(this, new EventArgs());
                 }
             }
         }

@@ -87,12 +87,15 @@ public class Form1Tests : IDisposable
         List.SelectedIndex = 0;
         PropertyGrid grid = Find<PropertyGrid>("propertyGrid1");
         ColorOrnament item = (ColorOrnament)grid.SelectedObject;
-        item.Color = Color.Blue;
         item.EndIndex = 2;
-        typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(grid, new object[] { new PropertyValueChangedEventArgs(null, null) });
         Assert.Equal("ColorOrnament 0-2", List.Items[0]);
-        Assert.Equal(Head + "{text:'a',color:blue},{text:'b',color:blue}]}", Command);
+        MethodInfo changed = typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.NonPublic | BindingFlags.Instance);
+        item.Color = Color.DarkRed;
+        changed.Invoke(grid, new object[] { new PropertyValueChangedEventArgs(null, null) });
+        Assert.Equal(Head + "{text:'a',color:dark_red},{text:'b',color:dark_red}]}", Command);
+        item.Color = Color.FromArgb(1, 2, 3);
+        changed.Invoke(grid, new object[] { new PropertyValueChangedEventArgs(null, null) });
+        Assert.Equal(Head + "{text:'a',color:'#010203'},{text:'b',color:'#010203'}]}", Command);
     }
 
     [Fact]

@@ -12,16 +12,16 @@ namespace CommandEdit
     {
         List<BaseOrnament> _list;
 
-        event EventHandler messkun;
+        event EventHandler _refresh;
         public event EventHandler Refresh
         {
             add
             {
-                this.messkun += value;
+                this._refresh += value;
             }
             remove
             {
-                this.messkun -= value;
+                this._refresh -= value;
             }
         }
         public TextClass()
@@ -93,7 +93,7 @@ namespace CommandEdit
         {
             // Raises with no null check, so calling this before anything has subscribed to Refresh
             // throws NullReferenceException. The sender is the live list, not a copy.
-            messkun(_list, new EventArgs());
+            _refresh(_list, new EventArgs());
         }
 
         static string Escape(string s)
@@ -169,18 +169,18 @@ namespace CommandEdit
         int _startIndex;
         int _endIndex;
 
-        event EventHandler messkun;
+        event EventHandler _refresh;
 
 
         public event EventHandler Refresh
         {
             add
             {
-                this.messkun += value;
+                this._refresh += value;
             }
             remove
             {
-                this.messkun -= value;
+                this._refresh -= value;
             }
         }
 
@@ -212,7 +212,7 @@ namespace CommandEdit
                         this._startIndex = value;
                     }
                     // Refresh fires after the new value is stored, so handlers read the new indexes.
-                    if (messkun != null) messkun(this, new EventArgs());
+                    if (_refresh != null) _refresh(this, new EventArgs());
                 }
             }
         }
@@ -240,7 +240,7 @@ namespace CommandEdit
                         if ((value - 1) < 0)
                         {
                             this._endIndex = this._startIndex + 1;
-                            if (messkun != null) messkun(this, new EventArgs());
+                            if (_refresh != null) _refresh(this, new EventArgs());
                             return;
                         }
                         this._startIndex = value - 1;
@@ -250,7 +250,7 @@ namespace CommandEdit
                     {
                         this._endIndex = value;
                     }
-                    if (messkun != null) messkun(this, new EventArgs());
+                    if (_refresh != null) _refresh(this, new EventArgs());
                 }
             }
         }
@@ -262,7 +262,7 @@ namespace CommandEdit
             if ((this.StartIndex - 1) == -1) { return; }
             this.StartIndex -= Count;
             this.EndIndex -= Count;
-            messkun(this, new EventArgs());
+            _refresh(this, new EventArgs());
         }
 
         public bool IndexToTarget(int i)

@@ -102,7 +102,7 @@ namespace CommandEdit
 
         private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
-            text.RunRefreshu();
+            text.RunRefresh();
         }
     }
 }

@@ -37,12 +37,12 @@ namespace CommandEdit
             _list.Add(setting);
             // Any index change on an ornament raises the list's own Refresh.
             setting.Refresh += new EventHandler(setting_Refresh);
-            RunRefreshu();
+            RunRefresh();
         }
 
         void setting_Refresh(object sender, EventArgs e)
         {
-            RunRefreshu();
+            RunRefresh();
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace CommandEdit
         {
             // Removed items stay subscribed, so later edits to them still trigger a refresh.
             _list.Remove(Item);
-            RunRefreshu();
+            RunRefresh();
         }
         /// <summary>
         /// プロパティを置き換えます
@@ -75,7 +75,7 @@ namespace CommandEdit
             _list.RemoveAt(index);
             _list.Insert(index, item);
             item.Refresh += new EventHandler(setting_Refresh);
-            RunRefreshu();
+            RunRefresh();
         }
 
         /// <summary>
@@ -84,12 +84,12 @@ namespace CommandEdit
         public void Delete()
         {
             _list.Clear();
-            RunRefreshu();
+            RunRefresh();
         }
         /// <summary>
         /// リフレッシュを強制的に起動します
         /// </summary>
-        public void RunRefreshu()
+        public void RunRefresh()
         {
             // Raises with no null check, so calling this before anything has subscribed to Refresh
             // throws NullReferenceException. The sender is the live list, not a copy.
